@@ -52,7 +52,7 @@ namespace AttachFile
                                                                         { cls_TBL_OPTION.col_NOTES, _chuoiTimKiem }
                                                                     },
                                                                     sapXepTang: cls_TBL_OPTION.col_FUNCTIONID
-                                                                ), null, null);
+                                                                ), null);
         }
         protected override void Them()
         {
