@@ -11,8 +11,9 @@ if [ "$1" = test ]; then
     out="$here/tests/bin/Debug/net48"
     # ExecuteCommand starts cmd.exe in C:\, a folder of the working folder (xunit's is the tests' own).
     mkdir -p "$out/C:\\"
-    exec xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
-        "$out/AttachFile.Tests.dll" -parallel none -noshadow
+    # A window manager makes the screen under test the active window, as a user's desktop does.
+    exec xvfb-run -a sh -c 'matchbox-window-manager -use_titlebar no & sleep 1; exec mono "$0" "$1" -parallel none -noshadow' \
+        "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" "$out/AttachFile.Tests.dll"
 fi
 dotnet build "$here/src" -v q -nologo
 work="${ATTACHFILE_WORK:-$HOME/AttachFile}"

@@ -31,8 +31,22 @@ namespace AttachFile.Tests
         public static T Show<T>(T form) where T : Form
         {
             form.Show();
+            form.Activate();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>Runs the message loop, as the program does, until the condition holds (at most 5 s).</summary>
+        public static void RunUntil(Func<bool> done)
+        {
+            var context = new ApplicationContext();
+            var start = DateTime.Now;
+            using (var timer = new Timer { Interval = 20 })
+            {
+                timer.Tick += (sender, e) => { if (done() || (DateTime.Now - start).TotalSeconds > 5) context.ExitThread(); };
+                timer.Start();
+                Application.Run(context);
+            }
         }
 
         /// <summary>Clicks a cell of the grid with the mouse.</summary>
