@@ -171,9 +171,8 @@ namespace AttachFile
                 if (_lstID.Length > 0)
                 {
                     _lstID = _lstID.Substring(0, _lstID.Length - 1);
-                    // The name list ends with ", " rather than one character, so cutting one
-                    // character leaves a trailing comma.
-                    _lstTen = _lstTen.Substring(0, _lstTen.Length - 1);
+                    // The name list ends with ", ", which is cut off too.
+                    _lstTen = _lstTen.Substring(0, _lstTen.Length - 2);
                 }
                 else
                 {
@@ -205,8 +204,8 @@ namespace AttachFile
                 if (result == System.Windows.Forms.DialogResult.Yes)
                 {
                     //Xóa file trong thư mục
-                    var fileDelete = Path.Combine(Path.Combine(filegoc, txtMaBN.Text.ToString()), _lstTen);
-                    File.Delete(fileDelete);
+                    foreach (var ten in _lstTen.Split(new[] { ", " }, StringSplitOptions.None))
+                        File.Delete(Path.Combine(Path.Combine(filegoc, txtMaBN.Text.ToString()), ten));
 
                     if (_api.DeleteAll(ref _userError, ref _systemError, cls_C_DINHKEM.tb_TenBang, striD.Trim(new char[] { ',' })))
                     {
@@ -774,6 +773,7 @@ namespace AttachFile
                     // and the pending lists are then rebuilt in one pass.
                     this.dgvDinhKem.Rows[i].DataGridView["colCheck", i].Value = chkAll.Checked;
                 }
+                dgvDinhKem.CellValueChanged += dgvDinhKem_CellValueChanged;
                 _lstDuongDan = _lstID = _lstTen = "";
                 if (chkAll.Checked == true)
                 {

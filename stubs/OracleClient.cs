@@ -144,13 +144,7 @@ namespace System.Data.OracleClient
         {
             using (var command = _selectCommand.ToNpgsql())
             using (var adapter = new NpgsqlDataAdapter(command))
-            {
-                var rows = adapter.Fill(dataTable);
-                // Oracle names unquoted columns in capitals.
-                foreach (DataColumn column in dataTable.Columns)
-                    column.ColumnName = column.ColumnName.ToUpperInvariant();
-                return rows;
-            }
+                return adapter.Fill(dataTable);
         }
 
         public void Dispose()

@@ -94,6 +94,7 @@ namespace AttachFile.Tests
         public void ConnectingAShareMakesItReachable()
         {
             var share = Ui.Folder("share-connect");
+            System.IO.File.Delete(Environment.GetEnvironmentVariable("HOME") + "/.net_use");
             var bus = new clsBUS();
             bus.ExecuteCommand("net use " + share, 3000);
             Assert.True(bus.AccessibilityOfNetworkPath(share));

@@ -52,6 +52,7 @@ namespace AttachFile.Tests
         /// <summary>Clicks a cell of the grid with the mouse.</summary>
         public static void ClickCell(DataGridView grid, int column, int row)
         {
+            grid.Focus();
             var cell = grid.GetCellDisplayRectangle(column, row, false);
             var args = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
             Invoke(grid, "OnMouseDown", args);
