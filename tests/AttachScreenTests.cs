@@ -300,5 +300,35 @@ namespace AttachFile.Tests
             Ui.ClickCell(Grid, 1, 1);
             Assert.Equal("1~2~", Ui.Get<string>(_form, "_lstID"));
         }
+
+        [Fact]
+        public void ScannedPagesBecomeRowsAndAreSavedLikePickedFiles()
+        {
+            AddFor(_code);
+            using (new Modal().Do(scanner =>
+            {
+                var scan = scanner.Controls.OfType<Button>().First(b => b.Text == "Scan");
+                scan.PerformClick();
+                scan.PerformClick();
+                scanner.Controls.OfType<Button>().First(b => b.Text == "Đóng").PerformClick();
+            }))
+                Get<his_ButtonX2>("bntScan").PerformClick();
+            var pages = Files().Skip(2).ToArray();
+            Assert.Equal(2, pages.Length);
+            Assert.All(pages, page => Assert.StartsWith(_code + "_", Path.GetFileName(page)));
+            Get<his_ButtonX2>("btnLuu").PerformClick();
+            Assert.All(pages, page => Assert.True(File.Exists(Path.Combine(_share, _code, Path.GetFileName(page)))));
+            Assert.All(pages, page => Assert.False(File.Exists(page)));
+            Assert.Equal(5, Saved().Rows.Count);
+        }
+
+        [Fact]
+        public void ClosingTheScannerWithoutAPageAddsNoRow()
+        {
+            AddFor(_code);
+            using (new Modal("Đóng"))
+                Get<his_ButtonX2>("bntScan").PerformClick();
+            Assert.Equal(2, Files().Length);
+        }
     }
 }

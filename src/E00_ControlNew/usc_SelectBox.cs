@@ -164,9 +164,9 @@ namespace E00_ControlNew
 
         private void Choose(DataRow row)
         {
-            _lstChon.Visible = false;
             txtMa.Text = Convert.ToString(row[ColMa]);
             txtTen.Text = Convert.ToString(row[ColTen]);
+            _lstChon.Visible = false;
             if (HisSelectChange != null) HisSelectChange(this, EventArgs.Empty);
         }
     }
