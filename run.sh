@@ -1,11 +1,11 @@
 #!/bin/sh
 # ./run.sh test: builds and runs the tests. ./run.sh [server]: builds and starts the program
 # (with "server", the storage servers screen). Both start the database stand-in first and put
-# the Windows stand-ins (stubs/bin) first on PATH.
+# the Windows stand-ins (stubs/windows) first on PATH.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 "$here/stubs/setup-db.sh"
-export PATH="$here/stubs/bin:$PATH" MONO_IOMAP=all
+export PATH="$here/stubs/windows:$PATH" MONO_IOMAP=all
 if [ "$1" = test ]; then
     dotnet build "$here/tests" -v q -nologo
     out="$here/tests/bin/Debug/net48"

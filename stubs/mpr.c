@@ -1,5 +1,5 @@
 /* Stand-in for Windows' mpr.dll: WNetCancelConnection2 drops a connection that the `net`
-   stand-in (stubs/bin/net) remembers, one name a line, in $HOME/.net_use. */
+   stand-in (stubs/windows/net) remembers, one name a line, in $HOME/.net_use. */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>

@@ -165,7 +165,11 @@ namespace AttachFile.Tests
             using (new Modal().Do(dialog => Pick(dialog, first, second)))
                 Get<his_ButtonX2>("btnFile").PerformClick();
             Assert.Equal(new[] { first, second }, Files().Skip(2));
-            Get<his_ButtonX2>("btnLuu").PerformClick();
+            using (var modal = new Modal())
+            {
+                Get<his_ButtonX2>("btnLuu").PerformClick();
+                Assert.Empty(modal.Texts);
+            }
             Assert.True(File.Exists(Path.Combine(_share, _code, "scan1.jpg")));
             Assert.True(File.Exists(Path.Combine(_share, _code, "note.doc")));
             Assert.False(File.Exists(first));
@@ -316,7 +320,11 @@ namespace AttachFile.Tests
             var pages = Files().Skip(2).ToArray();
             Assert.Equal(2, pages.Length);
             Assert.All(pages, page => Assert.StartsWith(_code + "_", Path.GetFileName(page)));
-            Get<his_ButtonX2>("btnLuu").PerformClick();
+            using (var modal = new Modal())
+            {
+                Get<his_ButtonX2>("btnLuu").PerformClick();
+                Assert.Empty(modal.Texts);
+            }
             Assert.All(pages, page => Assert.True(File.Exists(Path.Combine(_share, _code, Path.GetFileName(page)))));
             Assert.All(pages, page => Assert.False(File.Exists(page)));
             Assert.Equal(5, Saved().Rows.Count);

@@ -131,10 +131,12 @@ namespace AttachFile.Tests
         private void Tick(object sender, EventArgs e)
         {
             var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !_answered.Contains(f));
-            if (form == null || _answers.Count == 0) return;
+            if (form == null) return;
             _answered.Add(form);
             Texts.Add(string.Join(" ", form.Controls.OfType<Label>().Select(l => l.Text)));
-            _answers.Dequeue()(form);
+            // A box that no answer was given for is closed, so that the test fails rather than waits.
+            if (_answers.Count == 0) form.Close();
+            else _answers.Dequeue()(form);
         }
 
         public void Dispose()
