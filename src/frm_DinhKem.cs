@@ -108,7 +108,7 @@ namespace AttachFile
                         dicCol.Add(cls_C_DINHKEM.col_TenKP.ToUpper(), slbTenKP.txtTen.Text);
                         dicCol.Add(cls_C_DINHKEM.col_TenBN.ToUpper(), txtTenBN.Text);
                         dicCol.Add(cls_C_DINHKEM.col_NamSinh.ToUpper(), txtTuoi.Text);
-                        dicCol.Add(cls_C_DINHKEM.col_Phai.ToUpper(), txtGtinh.Text);
+                        dicCol.Add(cls_C_DINHKEM.col_Phai.ToUpper(), txtGtinh.Text == "Nam" ? "0" : "1");
                         dicCol.Add(cls_C_DINHKEM.col_DiaChi.ToUpper(), txtDchi.Text);
                         dicCol.Add(cls_C_DINHKEM.col_NgayVaoVien.ToUpper(), DtNgayVV.Value.ToString());
                         dicCol.Add(cls_C_DINHKEM.col_ID.ToUpper(), "");
@@ -440,7 +440,7 @@ namespace AttachFile
                     dr[cls_C_DINHKEM.col_TenBN.ToUpper()] = txtTenBN.Text;
                     dr[cls_C_DINHKEM.col_NgayVaoVien.ToUpper()] = DtNgayVV.Value.ToString();
                     dr[cls_C_DINHKEM.col_NamSinh.ToUpper()] = txtTuoi.Text;
-                    dr[cls_C_DINHKEM.col_Phai.ToUpper()] = txtGtinh.Text;
+                    dr[cls_C_DINHKEM.col_Phai.ToUpper()] = txtGtinh.Text == "Nam" ? "0" : "1";
                     dr[cls_C_DINHKEM.col_DiaChi.ToUpper()] = txtDchi.Text;
                     _tb.Rows.Add(dr);
                     // Accepting changes keeps the grid's table from reporting these rows as
@@ -814,7 +814,7 @@ namespace AttachFile
                     dr[cls_C_DINHKEM.col_TenBN.ToUpper()] = txtTenBN.Text;
                     dr[cls_C_DINHKEM.col_NgayVaoVien.ToUpper()] = DtNgayVV.Value.ToString();
                     dr[cls_C_DINHKEM.col_NamSinh.ToUpper()] = txtTuoi.Text;
-                    dr[cls_C_DINHKEM.col_Phai.ToUpper()] = txtGtinh.Text;
+                    dr[cls_C_DINHKEM.col_Phai.ToUpper()] = txtGtinh.Text == "Nam" ? "0" : "1";
                     dr[cls_C_DINHKEM.col_DiaChi.ToUpper()] = txtDchi.Text;
                     _tb.Rows.Add(dr);
                     _tb.AcceptChanges();

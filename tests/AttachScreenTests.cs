@@ -165,6 +165,7 @@ namespace AttachFile.Tests
             using (new Modal().Do(dialog => Pick(dialog, first, second)))
                 Get<his_ButtonX2>("btnFile").PerformClick();
             Assert.Equal(new[] { first, second }, Files().Skip(2));
+            Assert.Equal("Nam", Grid.Rows[2].Cells["col_GioiTinh"].FormattedValue);
             using (var modal = new Modal())
             {
                 Get<his_ButtonX2>("btnLuu").PerformClick();
@@ -178,6 +179,7 @@ namespace AttachFile.Tests
             Assert.Equal(new[] { 4m, 5m }, saved.Select(r => (decimal)r["ID"]));
             Assert.All(saved, r => Assert.Equal(_code, r["MABN"]));
             Assert.All(saved, r => Assert.Equal("Ngoại", r["TENKP"]));
+            Assert.All(saved, r => Assert.Equal("0", r["PHAI"]));
             Assert.All(saved, r => Assert.Equal(new DateTime(2026, 3, 10), r["NGAYVAOVIEN"]));
             Assert.Equal(5, Saved().Rows.Count);
             Assert.True(Get<his_ButtonX2>("btnThem").Enabled);
