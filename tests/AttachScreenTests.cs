@@ -283,6 +283,24 @@ namespace AttachFile.Tests
         }
 
         [Fact]
+        public void DownloadAsksForTheFolderWhenNoneIsRememberedAndRemembersIt()
+        {
+            var folder = Directory.GetCurrentDirectory();
+            var remembered = Path.Combine(folder, "localpath.txt");
+            File.Delete(remembered);
+            OpenPatient(_other);
+            Ui.ClickCell(Grid, 1, 0);
+            using (var modal = new Modal("có", "OK", "Đồng ý"))
+            {
+                Ui.ClickCell(Grid, 4, 0);
+                Assert.Equal("Tải xuống thành công", modal.Texts[2]);
+            }
+            Assert.Equal(folder, File.ReadAllText(remembered));
+            Assert.True(File.Exists(Path.Combine(folder, _other, "b.jpg")));
+            Directory.Delete(Path.Combine(folder, _other), true);
+        }
+
+        [Fact]
         public void SummarisesTheRowsAdmittedBetweenTheTwoDates()
         {
             Get<DateTimePicker>("tu").Value = new DateTime(2026, 1, 1);
