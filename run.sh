@@ -13,7 +13,7 @@ if [ "$1" = test ]; then
     mkdir -p "$out/C:\\"
     # A window manager makes the screen under test the active window, as a user's desktop does.
     exec xvfb-run -a sh -c 'matchbox-window-manager -use_titlebar no & sleep 1; exec mono "$0" "$1" -parallel none -noshadow' \
-        "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" "$out/AttachFile.Tests.dll"
+        "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" "$out/AttachFile.Tests.dll"
 fi
 dotnet build "$here/src" -v q -nologo
 work="${ATTACHFILE_WORK:-$HOME/AttachFile}"

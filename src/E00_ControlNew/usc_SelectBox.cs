@@ -30,7 +30,11 @@ namespace E00_ControlNew
             txtMa = new his_TextboxX();
             txtTen = new his_TextboxX();
             Controls.AddRange(new Control[] { _lblMa, txtMa, txtTen });
-            txtMa.Leave += (sender, e) => { if (txtMa.Text != "" && FindRow(txtMa.Text) != null) Choose(FindRow(txtMa.Text)); };
+            txtMa.Leave += (sender, e) =>
+            {
+                var row = FindRow(txtMa.Text);
+                if (row != null) Choose(row);
+            };
             txtTen.TextChanged += (sender, e) => { if (txtTen.Focused) ShowList(); };
             txtTen.KeyDown += (sender, e) =>
             {
