@@ -35,11 +35,10 @@ namespace E00_Common
             try
             {
                 var table = TableName(schema, tableName);
-                var columns = Columns(table);
                 var parameters = new List<OracleParameter>();
                 var where = new List<string>();
-                if (moduleID != null)
-                    where.AddRange(moduleID.Select(item => item.Key + " = " + Bind(parameters, columns, item.Key, item.Value)));
+                if (moduleID != null && moduleID.Count > 0)
+                    where.AddRange(Equalities(parameters, Columns(table), moduleID));
                 if (chuoiTim != null && chuoiTim.Count > 0)
                     where.Add("(" + string.Join(" OR ", chuoiTim.Select(item => item.Key + " LIKE " + Bind(parameters, null, item.Key, "%" + item.Value + "%"))) + ")");
                 var sql = "SELECT " + (cols == null || cols.Count == 0 ? "*" : string.Join(", ", cols)) + " FROM " + table
@@ -105,7 +104,7 @@ namespace E00_Common
                 var table = TableName(schema, tableName);
                 var columns = Columns(table);
                 var parameters = new List<OracleParameter>();
-                var sql = "UPDATE " + table + " SET " + string.Join(", ", values.Select(item => item.Key + " = " + Bind(parameters, columns, item.Key, item.Value)))
+                var sql = "UPDATE " + table + " SET " + string.Join(", ", Equalities(parameters, columns, values))
                     + Where(parameters, columns, where);
                 return _acc.Execute_Data(ref userError, ref systemError, sql, parameters.ToArray());
             }
@@ -168,8 +167,13 @@ namespace E00_Common
 
         private static string Where(List<OracleParameter> parameters, DataTable columns, Dictionary<string, string> where)
         {
-            return where == null || where.Count == 0 ? ""
-                : " WHERE " + string.Join(" AND ", where.Select(item => item.Key + " = " + Bind(parameters, columns, item.Key, item.Value)));
+            return where == null || where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", Equalities(parameters, columns, where));
+        }
+
+        /// <summary>"column = :n" for each pair, its value bound as the next parameter.</summary>
+        private static IEnumerable<string> Equalities(List<OracleParameter> parameters, DataTable columns, Dictionary<string, string> pairs)
+        {
+            return pairs.Select(item => item.Key + " = " + Bind(parameters, columns, item.Key, item.Value));
         }
 
         /// <summary>
