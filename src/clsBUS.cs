@@ -58,7 +58,7 @@ namespace AttachFile
 
         /// <summary>
         /// Reuses the first gap returned; with no gap it returns MAX + 1, and with an empty table
-        /// or any exception it returns "1".
+        /// it returns "1". A database error reaches the caller.
         /// </summary>
         public string GenerateID(String tbName, String colName, string schema = "")
         {
@@ -89,7 +89,7 @@ namespace AttachFile
             }
             catch (Exception)
             {
-                return "1";
+                throw;
             }
         }
         #region Public Func
@@ -175,8 +175,9 @@ namespace AttachFile
             if (String.IsNullOrEmpty(path))
                 return false;
 
-            // make sure OP contains the desired IP           
-            string driveLetter = System.IO.Path.GetPathRoot(path);
+            // make sure OP contains the desired IP; the listing shows a drive as "Z:", without the
+            // backslash that ends its root.
+            string driveLetter = System.IO.Path.GetPathRoot(path).TrimEnd('\\');
             if (String.IsNullOrEmpty(driveLetter))
                 return false;
 

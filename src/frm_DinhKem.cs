@@ -237,7 +237,7 @@ namespace AttachFile
             }
             catch
             {
-
+                TA_MessageBox.MessageBox.Show("Xóa thất bại", "Lỗi");
             }
         }
 
@@ -482,7 +482,6 @@ namespace AttachFile
                         dicColUpdate.Add(cls_C_DINHKEM.col_TenFile.ToUpper(), Path.GetFileName(_ofd.FileName));
                         //Xóa file
                         var fileNameDelete = Path.Combine(Path.Combine(filegoc, txtMaBN.Text), _TenFile);
-                        File.Delete(fileNameDelete);
 
                         _TenFile = _ofd.FileName;//Lưu tên file mới
                         try
@@ -500,6 +499,10 @@ namespace AttachFile
                             //Update
                             if (_api.Update(ref _userError, ref _systemError, cls_C_DINHKEM.tb_TenBang, dicColUpdate, new List<string>(), dicColWhere, _acc.Get_User()))
                             {
+                                // The old file leaves the share only once the new one is copied and
+                                // recorded, unless the new one took its place under the same name.
+                                if (!string.Equals(Path.GetFileName(fileNameDelete), Path.GetFileName(fileDes), StringComparison.OrdinalIgnoreCase))
+                                    File.Delete(fileNameDelete);
                                 TimKiem();
                                 dgvDinhKem.Rows[_index].Selected = true;
                             }
@@ -510,6 +513,7 @@ namespace AttachFile
                         }
                         catch (Exception ex)
                         {
+                            TA_MessageBox.MessageBox.Show("Thêm mới thất bại", "Lỗi");
                         }
                     }
 
@@ -707,7 +711,7 @@ namespace AttachFile
 
             //LOAD BỆNH ÁN
             DataTable _tb2 = Get_BenhNhan(txtMaBN.Text);
-            if (_tb2.Rows.Count > 1)
+            if (_tb2 != null && _tb2.Rows.Count > 1)
             {
             }
             if (_tb2 != null && _tb2.Rows.Count > 0)
@@ -831,19 +835,19 @@ namespace AttachFile
                 {
                     if (dgvDinhKem.SelectedRows[0].Cells["colCheck"].Value.ToString() == "False")
                     {
-                        // Matching is by substring on the list, so an ID that is part of another
-                        // ID in the list counts as present.
-                        if (_lstID.Contains(dgvDinhKem.SelectedRows[0].Cells["col_ID"].Value.ToString()))
+                        // Matching is on whole entries, each read with the separator before and
+                        // after it, so an ID or name that is part of another is not mistaken for it.
+                        if (("~" + _lstID).Contains(string.Format("~{0}~", dgvDinhKem.SelectedRows[0].Cells["col_ID"].Value.ToString())))
                         {
-                            _lstID = _lstID.Replace(string.Format("{0}~", dgvDinhKem.SelectedRows[0].Cells["col_ID"].Value.ToString()), "");
-                            _lstTen = _lstTen.Replace(string.Format("{0}, ", dgvDinhKem.SelectedRows[0].Cells["col_TenFile"].Value.ToString()), "");
-                            _lstDuongDan = _lstDuongDan.Replace(string.Format("{0}\\{1}~", dgvDinhKem.SelectedRows[0].Cells["col_MaBN"].Value.ToString(),
-                                    dgvDinhKem.SelectedRows[0].Cells["col_TenFile"].Value.ToString()), "");
+                            _lstID = ("~" + _lstID).Replace(string.Format("~{0}~", dgvDinhKem.SelectedRows[0].Cells["col_ID"].Value.ToString()), "~").Substring(1);
+                            _lstTen = (", " + _lstTen).Replace(string.Format(", {0}, ", dgvDinhKem.SelectedRows[0].Cells["col_TenFile"].Value.ToString()), ", ").Substring(2);
+                            _lstDuongDan = ("~" + _lstDuongDan).Replace(string.Format("~{0}\\{1}~", dgvDinhKem.SelectedRows[0].Cells["col_MaBN"].Value.ToString(),
+                                    dgvDinhKem.SelectedRows[0].Cells["col_TenFile"].Value.ToString()), "~").Substring(1);
                         }
                     }
                     else
                     {
-                        if (!_lstID.Contains(dgvDinhKem.SelectedRows[0].Cells["col_ID"].Value.ToString()))
+                        if (!("~" + _lstID).Contains(string.Format("~{0}~", dgvDinhKem.SelectedRows[0].Cells["col_ID"].Value.ToString())))
                         {
                             _lstID += string.Format("{0}~", dgvDinhKem.SelectedRows[0].Cells["col_ID"].Value.ToString());
                             _lstTen += string.Format("{0}, ", dgvDinhKem.SelectedRows[0].Cells["col_TenFile"].Value.ToString());

@@ -158,7 +158,9 @@ namespace AttachFile
         private void dgvDanhSach_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Index 1 is colBtnSua and 2 is colBtnXoa, in the order given to Columns.AddRange;
-            // reordering the columns changes which click edits and which deletes.
+            // reordering the columns changes which click edits and which deletes. A header click
+            // (row -1) does neither.
+            if (e.RowIndex < 0) return;
             if (e.ColumnIndex == 1) Sua();
             else if (e.ColumnIndex == 2) Xoa();
         }
@@ -176,6 +178,7 @@ namespace AttachFile
             };
             var headerBounds = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, dgv.RowHeadersWidth, e.RowBounds.Height);
             e.Graphics.DrawString(rowIdx, this.Font, SystemBrushes.ControlText, headerBounds, centerFormat);
+            centerFormat.Dispose();
         }
         #endregion
 

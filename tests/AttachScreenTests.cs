@@ -142,6 +142,15 @@ namespace AttachFile.Tests
         }
 
         [Fact]
+        public void APatientWhoseAdmissionsCannotBeReadIsStillFilledIn()
+        {
+            Ui.Sql("ALTER TABLE " + Ui.User + ".benhandt RENAME TO benhandt_off");
+            try { AddFor("123"); }
+            finally { Ui.Sql("ALTER TABLE " + Ui.User + ".benhandt_off RENAME TO benhandt"); }
+            Assert.Equal("Nguyễn Văn A", Get<his_TextboxX>("txtTenBN").Text);
+        }
+
+        [Fact]
         public void ChoosingAnotherDepartmentPutsItsAdmissionDate()
         {
             AddFor("123");
@@ -265,6 +274,25 @@ namespace AttachFile.Tests
         }
 
         [Fact]
+        public void AReplacementThatCannotBeRecordedKeepsTheOldFile()
+        {
+            OpenPatient(_other);
+            var replacement = NewFile("b2.png");
+            Ui.Sql("ALTER TABLE " + Ui.User + ".c_dinhkem RENAME TO c_dinhkem_off");
+            try
+            {
+                using (var modal = new Modal().Do(dialog => Pick(dialog, replacement)).Click("Đồng ý"))
+                {
+                    Ui.ClickCell(Grid, 2, 0);
+                    Assert.Equal("Thêm mới thất bại", modal.Texts[1]);
+                }
+            }
+            finally { Ui.Sql("ALTER TABLE " + Ui.User + ".c_dinhkem_off RENAME TO c_dinhkem"); }
+            Assert.True(File.Exists(Path.Combine(_share, _other, "b.jpg")));
+            Assert.Equal("b.jpg", Saved().Rows[2]["TENFILE"]);
+        }
+
+        [Fact]
         public void DownloadsTheCheckedFilesIntoTheRememberedFolder()
         {
             var target = Ui.Folder("downloads");
@@ -323,6 +351,21 @@ namespace AttachFile.Tests
             Assert.Equal(_code + "\\old.jpg~", Ui.Get<string>(_form, "_lstDuongDan"));
             Ui.ClickCell(Grid, 1, 1);
             Assert.Equal("1~2~", Ui.Get<string>(_form, "_lstID"));
+        }
+
+        [Fact]
+        public void ChecksOfRowsWhoseIdsAndNamesContainEachOtherKeepThePendingLists()
+        {
+            Ui.Sql(string.Format("INSERT INTO {0}.c_dinhkem (id, mabn, tenfile, phai) VALUES (12, '{1}', 'bold.jpg', '0')", Ui.User, _code));
+            OpenPatient(_code);
+            var ids = Grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["col_ID"].Value)).ToList();
+            Ui.ClickCell(Grid, 1, ids.IndexOf("12"));
+            Ui.ClickCell(Grid, 1, ids.IndexOf("1"));
+            Assert.Equal("12~1~", Ui.Get<string>(_form, "_lstID"));
+            Ui.ClickCell(Grid, 1, ids.IndexOf("1"));
+            Assert.Equal("12~", Ui.Get<string>(_form, "_lstID"));
+            Assert.Equal("bold.jpg, ", Ui.Get<string>(_form, "_lstTen"));
+            Assert.Equal(_code + "\\bold.jpg~", Ui.Get<string>(_form, "_lstDuongDan"));
         }
 
         [Fact]
