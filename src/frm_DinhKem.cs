@@ -35,7 +35,7 @@ namespace AttachFile
         string _year = "";
         private DataTable _sortedDT;
         string year = "";
-        string filegoc1 = @"D:\TimFile\";
+        string thuMucTaiXuong = @"D:\TimFile\";
 
         public frm_DinhKem()
         {
@@ -115,10 +115,10 @@ namespace AttachFile
                         List<string> arrKey = new List<string>();
                         arrKey.Add(cls_C_DINHKEM.col_ID.ToUpper());
                         //Copy File
-                        string _MaBN = string.Format(filegoc + "{0}", txtMaBN.Text.Trim());
-                        if (!Directory.Exists(_MaBN)) Directory.CreateDirectory(_MaBN);
+                        string thuMucBN = string.Format(filegoc + "{0}", txtMaBN.Text.Trim());
+                        if (!Directory.Exists(thuMucBN)) Directory.CreateDirectory(thuMucBN);
                         string _FileName = Path.GetFileName(_TenFile);
-                        string fileName = Path.Combine(_MaBN, _FileName);
+                        string fileName = Path.Combine(thuMucBN, _FileName);
                         // The copy overwrites a file of the same name already in the patient's
                         // folder, and the source file is removed once copied, so a picked or
                         // scanned file leaves its original location.
@@ -302,7 +302,7 @@ namespace AttachFile
                 _cols.Add(cls_BenhAnDT.col_MaKP);
                 _cols.Add(cls_BenhAnDT.col_Ngay);
 
-                var dt3 = _api.Search(ref _userError, ref _systemError,
+                var dtBenhAnDT = _api.Search(ref _userError, ref _systemError,
                                                     cls_BenhAnDT.tb_TenBang, _acc.Get_User(), _soLuongHienThi, _cols,true, _param1, true, null, false, null, false,
                                                     cls_BENHANPK.col_Ngay, true);
 
@@ -317,7 +317,7 @@ namespace AttachFile
                 _cols.Add(cls_BENHANNGTR.col_MaKP);
                 _cols.Add(cls_BENHANNGTR.col_Ngay);
 
-                var dt2 = _api.Search(ref _userError, ref _systemError,
+                var dtBenhAnNgTr = _api.Search(ref _userError, ref _systemError,
                                                     cls_BENHANNGTR.tb_TenBang, _acc.Get_User(), _soLuongHienThi, _cols,true, _param1, true, null, false, null, false,
                                                     cls_BENHANPK.col_Ngay, true);
 
@@ -332,7 +332,7 @@ namespace AttachFile
                 _cols.Add(cls_BENHANCC.col_MaKP);
                 _cols.Add(cls_BENHANCC.col_Ngay);
 
-                var dt4 = _api.Search(ref _userError, ref _systemError,
+                var dtBenhAnCC = _api.Search(ref _userError, ref _systemError,
                                                     cls_BENHANCC.tb_TenBang, _acc.Get_User(), _soLuongHienThi, _cols, true, _param1, true, null, false, null, false,
                                                     cls_BENHANPK.col_Ngay, true);
 
@@ -347,16 +347,16 @@ namespace AttachFile
                 _cols.Add(cls_BENHANPK.col_MaKP);
                 _cols.Add(cls_BENHANPK.col_Ngay);
 
-                var dt1 = _api.Search(ref _userError, ref _systemError,
+                var dtBenhAnPK = _api.Search(ref _userError, ref _systemError,
                                                     cls_BENHANPK.tb_TenBang, _acc.Get_User(), _soLuongHienThi, _cols,true, _param1, true, null, false, null, false,
                                                     cls_BENHANPK.col_Ngay, true);
                 #endregion
                 // The merge relies on the first result being non-null; a null from that search
                 // lands in the catch and the method returns null.
-                dt3.Merge(dt2);
-                dt3.Merge(dt4);
-                dt3.Merge(dt1);
-                return dt3;
+                dtBenhAnDT.Merge(dtBenhAnNgTr);
+                dtBenhAnDT.Merge(dtBenhAnCC);
+                dtBenhAnDT.Merge(dtBenhAnPK);
+                return dtBenhAnDT;
             }
             catch
             {
@@ -489,10 +489,10 @@ namespace AttachFile
                             var dicColWhere = new Dictionary<string, string>();
                             dicColWhere.Add(cls_C_DINHKEM.col_ID.ToUpper(), _ID);
                             //Copy file mới
-                            string _MaBN7 = string.Format(filegoc + "{0}", txtMaBN.Text.Trim());
-                            if (!Directory.Exists(_MaBN7)) Directory.CreateDirectory(_MaBN7);
+                            string thuMucBN = string.Format(filegoc + "{0}", txtMaBN.Text.Trim());
+                            if (!Directory.Exists(thuMucBN)) Directory.CreateDirectory(thuMucBN);
                             string fileName = _ofd.FileName;
-                            string fileDes = Path.Combine(_MaBN7, Path.GetFileName(fileName));
+                            string fileDes = Path.Combine(thuMucBN, Path.GetFileName(fileName));
                             // The new file is copied into the patient's folder under its own name,
                             // overwriting any file of that name.
                             File.Copy(fileName, fileDes, true);
@@ -545,18 +545,18 @@ namespace AttachFile
                                 var filePath = Directory.GetCurrentDirectory() + "\\localpath.txt";
                                 if (!File.Exists(filePath))
                                 {
-                                    filegoc1 = SelectFolder(filePath);
-                                    if (string.IsNullOrWhiteSpace(filegoc1))
+                                    thuMucTaiXuong = SelectFolder(filePath);
+                                    if (string.IsNullOrWhiteSpace(thuMucTaiXuong))
                                         return;
                                 }
                                 else
                                 {
                                     foreach (var item in File.ReadLines(filePath))
-                                    { filegoc1 = item; }
-                                    if (!Directory.Exists(filegoc1))
+                                    { thuMucTaiXuong = item; }
+                                    if (!Directory.Exists(thuMucTaiXuong))
                                     {
-                                        filegoc1 = SelectFolder(filePath);
-                                        if (string.IsNullOrWhiteSpace(filegoc1))
+                                        thuMucTaiXuong = SelectFolder(filePath);
+                                        if (string.IsNullOrWhiteSpace(thuMucTaiXuong))
                                             return;
                                     }
                                 }
@@ -567,17 +567,17 @@ namespace AttachFile
                                     // Each pending path has the form "patient code\file name"; the
                                     // part before the first backslash becomes a subfolder of the
                                     // target folder.
-                                    string _MaBN10 = string.Format(filegoc1 + @"\{0}", arrDuongDan[i].Split(new char[] { '\\' })[0]);
-                                    if (!Directory.Exists(_MaBN10)) Directory.CreateDirectory(_MaBN10);
+                                    string thuMucBN = string.Format(thuMucTaiXuong + @"\{0}", arrDuongDan[i].Split(new char[] { '\\' })[0]);
+                                    if (!Directory.Exists(thuMucBN)) Directory.CreateDirectory(thuMucBN);
                                     // The source path is the connected share root followed by the
                                     // stored "code\name" path.
                                     string fileName = filegoc + arrDuongDan[i]; //Lay ten file tu server
-                                    string fileDes = Path.Combine(_MaBN10, Path.GetFileName(fileName));
+                                    string fileDes = Path.Combine(thuMucBN, Path.GetFileName(fileName));
                                     File.Copy(fileName, fileDes, true);
                                     TA_MessageBox.MessageBox.Show("Tải xuống thành công", "OK");
 
                                 }
-                                Process.Start(filegoc1);
+                                Process.Start(thuMucTaiXuong);
                             }
                         }
                         catch (Exception ex)
