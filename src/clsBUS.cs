@@ -215,7 +215,7 @@ namespace AttachFile
             List<OracleParameter> lstParam = new List<OracleParameter>();
             try
             {
-                whereClause = GetWHERE_CLAUSE(lstWhere, dictDate4Where, ref lstParam); ;
+                whereClause = GetWHERE_CLAUSE(lstWhere, dictDate4Where, ref lstParam);
                 // A null or blank schema targets the table under the bare user name.
                 strQuery = "DELETE FROM " + _acc.Get_User() + (string.IsNullOrWhiteSpace(schema) ? "" : schema) + "." + tbName + " ";
 

@@ -143,7 +143,7 @@ namespace AttachFile
                             throw new Exception();
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         TA_MessageBox.MessageBox.Show("Thêm mới thất bại", "Lỗi");
                         return;
@@ -205,7 +205,7 @@ namespace AttachFile
                 {
                     //Xóa file trong thư mục
                     foreach (var ten in _lstTen.Split(new[] { ", " }, StringSplitOptions.None))
-                        File.Delete(Path.Combine(Path.Combine(filegoc, txtMaBN.Text.ToString()), ten));
+                        File.Delete(Path.Combine(Path.Combine(filegoc, txtMaBN.Text), ten));
 
                     if (_api.DeleteAll(ref _userError, ref _systemError, cls_C_DINHKEM.tb_TenBang, striD.Trim(new char[] { ',' })))
                     {
@@ -276,7 +276,7 @@ namespace AttachFile
                 dgvDinhKem.DataSource = null;
                 dgvDinhKem.DataSource = _tb;
 
-                _count = Convert.ToInt32(_tb.Rows.Count);
+                _count = _tb.Rows.Count;
                 base.TimKiem();
             }
             catch
@@ -381,7 +381,7 @@ namespace AttachFile
             dgvDinhKem.DataSource = _dt;
 
 
-            _count = Convert.ToInt32(_dt.Rows.Count);
+            _count = _dt.Rows.Count;
         }
 
         /// <summary>
@@ -401,12 +401,12 @@ namespace AttachFile
                 return maBenhNhan;
             else
                 if (maBenhNhan.Trim().Length == 7)
-                    return _year.ToString()[2].ToString() + maBenhNhan;
+                    return _year[2].ToString() + maBenhNhan;
                 else
                     if (maBenhNhan.Trim().Length == 6)
                         return maBenhNhan.Substring(0, 2) + maBenhNhan.Substring(2, 4).PadLeft(6, '0');
 
-            return year.ToString()[2].ToString() + year.ToString()[3].ToString() + maBenhNhan.PadLeft(6, '0');
+            return year[2].ToString() + year[3].ToString() + maBenhNhan.PadLeft(6, '0');
         }
 
         OpenFileDialog _ofd = new OpenFileDialog();
@@ -511,7 +511,7 @@ namespace AttachFile
                                 TA_MessageBox.MessageBox.Show("Thêm mới thất bại", "Lỗi");
                             }
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             TA_MessageBox.MessageBox.Show("Thêm mới thất bại", "Lỗi");
                         }
@@ -580,7 +580,7 @@ namespace AttachFile
                                 Process.Start(thuMucTaiXuong);
                             }
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                         }
 
