@@ -118,13 +118,11 @@ namespace AttachFile
             {
                 for (byte i = 1; i <= 30; i++)
                     value += Strings.Chr(Strings.Asc(Strings.Mid(password, i, 1)) - i).ToString();
-                strPass = Strings.Trim(value);
-                return strPass;
+                return Strings.Trim(value);
             }
             else
             {
-                strPass = "";
-                return strPass;
+                return "";
             }
         }
         /// <summary>
@@ -134,7 +132,6 @@ namespace AttachFile
         /// </summary>
         public string EnScriptPass(string strPass)
         {
-            Random rnd = new Random();
             string strPass1 = "";
             for (byte i = 1; i <= 30; i++)
             {
@@ -152,8 +149,7 @@ namespace AttachFile
                 strPass1 += Strings.Chr(70).ToString();
             }
             // Quotes become "00"; DeScriptPass relies on this swap being undone before it shifts.
-            strPass = strPass1.Replace("'", "00");
-            return strPass;
+            return strPass1.Replace("'", "00");
         }
 
 
