@@ -106,7 +106,7 @@ namespace AttachFile.Tests
         public void OpensWithTheActiveServers()
         {
             var servers = Get<his_ComboboxX>("CboDuongdan");
-            Assert.Equal(1, servers.Items.Count);
+            Assert.Single(servers.Items);
             Assert.Equal("Kho ảnh", servers.Text);
             Assert.Equal(_share, servers.SelectedValue);
         }
@@ -342,14 +342,16 @@ namespace AttachFile.Tests
         {
             OpenPatient(_code);
             var all = Get<CheckBox>("chkAll");
+            // The rows come in the database's order, which no query sets.
+            var ids = Grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["col_ID"].Value)).ToList();
             Ui.Invoke(all, "OnClick", EventArgs.Empty);
-            Assert.Equal("1~2~", Ui.Get<string>(_form, "_lstID"));
+            Assert.Equal(string.Concat(ids.Select(id => id + "~")), Ui.Get<string>(_form, "_lstID"));
             Assert.All(Grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(true, r.Cells["colCheck"].Value));
-            Ui.ClickCell(Grid, 1, 1);
+            Ui.ClickCell(Grid, 1, ids.IndexOf("2"));
             Assert.False(all.Checked);
             Assert.Equal("1~", Ui.Get<string>(_form, "_lstID"));
             Assert.Equal(_code + "\\old.jpg~", Ui.Get<string>(_form, "_lstDuongDan"));
-            Ui.ClickCell(Grid, 1, 1);
+            Ui.ClickCell(Grid, 1, ids.IndexOf("2"));
             Assert.Equal("1~2~", Ui.Get<string>(_form, "_lstID"));
         }
 
